@@ -1,7 +1,6 @@
 using QMSData;
 using QMSData.Enums;
 using System;
-using Trady.Core.Period;
 using ProtoBuf;
 namespace QMSData
 {
