@@ -3,7 +3,7 @@ using System;
 using ProtoBuf;
 namespace QMSData
 {
-    [ProtoContract(Name = "OrderBook"), Serializable]
+    [ProtoContract(Name = "OrderBook", SkipConstructor = true), Serializable]
     public class OrderBook:ICloneable
     {
         [ProtoMember(1)]
