@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization;
+using System.Text;
 using QMSData.Monitor;
 using QMSData.Serilizer;
 using Xunit;
@@ -41,11 +42,19 @@ namespace QMSData.Tests
             Assert.Equal(42, RoundTrip(pSerializer, 42, "Int32"));
             Assert.Equal(3950.2m, RoundTrip(pSerializer, 3950.2m, "Decimal"));
             Assert.Equal(1.5d, RoundTrip(pSerializer, 1.5d, "Double"));
+            Assert.Equal('c', RoundTrip(pSerializer, 'c', "Char"));
+            Assert.Equal("hello", RoundTrip(pSerializer, "hello", "String"));
         }
         [Fact]
         public void JsonSerializerRoundTripsDataObjects()
         {
-            AssertRoundTrips(new JsonSerializer());
+            JsonSerializer pSerializer = new JsonSerializer();
+            AssertRoundTrips(pSerializer);
+            byte[] bytes = pSerializer.SerializeObject(new Quote { Symbol = "IF2612" });
+            byte[] buffer = new byte[bytes.Length + 8];
+            Encoding.UTF8.GetBytes("HDR:").CopyTo(buffer, 0);
+            bytes.CopyTo(buffer, 4);
+            Assert.Equal("IF2612", ((Quote)pSerializer.DeserializeObject("Quote", buffer, 4, bytes.Length)).Symbol);
         }
         [Fact]
         public void BinarySerializerRoundTripsDataObjectsAndRefusesOtherTypes()

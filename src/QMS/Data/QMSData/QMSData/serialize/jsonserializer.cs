@@ -19,7 +19,7 @@ namespace QMSData.Serilizer
         }
         public object DeserializeObject(string dataType, byte[] bytes, int index, int count)
         {
-            string szDatas = Encoding.UTF8.GetString(bytes);
+            string szDatas = Encoding.UTF8.GetString(bytes, index, count);
             switch (dataType)
             {
                 case nameof(Quote):
@@ -47,9 +47,9 @@ namespace QMSData.Serilizer
                 case nameof(Byte):
                     return byte.Parse(szDatas);
                 case nameof(Char):
-                    return char.Parse(szDatas);
+                    return JsonConvert.DeserializeObject<char>(szDatas);
                 case nameof(String):
-                    return szDatas;
+                    return JsonConvert.DeserializeObject<string>(szDatas);
                 default:
                     return null;
             }
