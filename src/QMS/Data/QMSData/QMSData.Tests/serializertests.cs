@@ -31,6 +31,8 @@ namespace QMSData.Tests
             Assert.Equal(2m, pTransaction.Qty);
             OrderBook pOrderBook = new OrderBook(2, 2) { Symbol = "IF2612", Last = 3950.2m };
             pOrderBook.Bid[0] = 3950.2m;
+            pOrderBook.BidQty[0] = 3m;
+            pOrderBook.Ask[0] = 3950.4m;
             pOrderBook.AskQty[1] = 5m;
             OrderBook pBack = (OrderBook)RoundTrip(pSerializer, pOrderBook, "OrderBook");
             Assert.Equal(3950.2m, pBack.Last);
