@@ -8,7 +8,7 @@ namespace QMSData.Serilizer
 {
     public class ProtoBufSerializer : ISerializer
     {
-        private readonly LoggerCenter m_pProtobufSerializer = new LoggerCenter("ProtobufSerializer");
+        private readonly LoggerCenter m_pLogger = new LoggerCenter("ProtobufSerializer");
         public byte[] SerializeObject(object o)
         {
             using (MemoryStream ms = new MemoryStream())
@@ -20,7 +20,7 @@ namespace QMSData.Serilizer
                 }
                 catch (Exception ex)
                 {
-                    m_pProtobufSerializer.Error($"Protobuf serilaize exception: ({o.GetType().Name}){ex.Message}");
+                    m_pLogger.Error($"Protobuf serilaize exception: ({o.GetType().Name}){ex.Message}");
                     return null;
                 }
             }
@@ -63,14 +63,14 @@ namespace QMSData.Serilizer
                             return Serializer.Deserialize<string>(ms);
                         default:
                             {
-                                m_pProtobufSerializer.Error($"Unknown deserialize type {dataType}");
+                                m_pLogger.Error($"Unknown deserialize type {dataType}");
                                 return null;
                             }
                     }
                 }
                 catch (Exception ex)
                 {
-                    m_pProtobufSerializer.Error($"Protobuf deserialize exception: {ex.Message}");
+                    m_pLogger.Error($"Protobuf deserialize exception: {ex.Message}");
                     return null;
                 }
             }
